@@ -2120,6 +2120,7 @@ namespace Kirigami_64
             /* If child offset is undefined or out of range, exit */
             if (StringOffset == 0 || StringOffset == TableOffset)
             {
+                TextData.StringOffset[ParentIndex, ChildIndex] = TableOffset;
                 Reader.Close();
                 romfile.Close();
                 return null;
@@ -2203,8 +2204,9 @@ namespace Kirigami_64
         {
             /* Reacquire the offsets for the string */
             long stringstart = TextData.StringOffset[ParentIndex, ChildIndex];
-            // The string is rewritten in place, from its own start up to the next string's start.
-            // It never moves and never grows past that slot.
+            // The string is rewritten in place, from its own start up to the next string's start,
+            // or the category's table after its last string. It never moves and never grows past
+            // that slot.
             long stringend = TextData.StringOffset[ParentIndex, ChildIndex + 1];
 
             /* Open filestream and binarywriter to start writing string data */
@@ -2535,7 +2537,7 @@ namespace Kirigami_64
                 using (InputForm form = new InputForm("16", "padding_left", null, null))
                 {
                     form.ShowDialog();
-                    TextDisplay.Text += "[padding_left " + form.ReturnInput8 + "]";
+                    TextDisplay.Text += "[padding_left " + form.ReturnInput16 + "]";
                 }
             }
             else if (FunctionCombo.SelectedIndex == 20) //padding_middle
@@ -3763,13 +3765,13 @@ namespace Kirigami_64
                 // The search starts after the selection, wraps past the last category back to the
                 // first, and stops on returning to the starting string. Matching is
                 // case-insensitive and uses the tree labels, which have the control tags removed.
-                if (TextTree.Nodes[ParentIndex].Nodes[ChildIndex].Text.ToLower().Contains(SearchString.Text.ToLower()))
+                if (ChildIndex < TextTree.Nodes[ParentIndex].Nodes.Count && TextTree.Nodes[ParentIndex].Nodes[ChildIndex].Text.ToLower().Contains(SearchString.Text.ToLower()))
                 {
                     TextTree.SelectedNode = TextTree.Nodes[ParentIndex].Nodes[ChildIndex];
                     return;
                 }
                 ChildIndex++;
-                if (ChildIndex == TextTree.Nodes[ParentIndex].Nodes.Count)
+                if (ChildIndex >= TextTree.Nodes[ParentIndex].Nodes.Count)
                 {
                     ChildIndex = 0;
                     ParentIndex++;
