@@ -117,6 +117,12 @@ namespace Kirigami_64
         /// </summary>
         private void InputOK_Click(object sender, EventArgs e)
         {
+            /* Take the typed text, which the numeric box may not have read into its value yet */
+            decimal Typed;
+            if (decimal.TryParse(InputValue.Text, out Typed))
+            {
+                InputValue.Value = Math.Max(InputValue.Minimum, Math.Min(InputValue.Maximum, Typed));
+            }
             ReturnInput16 = (ushort)InputValue.Value;
             ReturnInput8 = (byte)ReturnInput16;
             this.DialogResult = DialogResult.OK;

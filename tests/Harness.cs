@@ -63,7 +63,7 @@ namespace Kirigami_64
 
         /// <summary>
         /// Runs an action and answers each modal dialog it opens: a file dialog takes the next
-        /// input as the file to open, an InputForm takes it as its value, and a message box is
+        /// input as the file to open, an InputForm has it typed in its box, and a message box is
         /// closed. Returns the texts of the message boxes.
         /// </summary>
         public static List<string> Run(Action Call, params object[] Inputs)
@@ -111,7 +111,7 @@ namespace Kirigami_64
             }
             else
             {
-                Dialog.Controls.OfType<NumericUpDown>().Single().Value = Convert.ToDecimal(Answers.Dequeue());
+                Dialog.Controls.OfType<NumericUpDown>().Single().Text = Answers.Dequeue().ToString();
                 Dialog.Controls.OfType<Button>().Single().PerformClick();
             }
         }
