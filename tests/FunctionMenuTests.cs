@@ -12,8 +12,7 @@ namespace Kirigami_64
         /// </summary>
         private Main Open()
         {
-            Main form = Harness.Load(Image.Save());
-            Harness.Get<TabControl>(form, "OrigamiTabs").SelectedIndex = 1;
+            Main form = Harness.Load(Image.Save(), 1);
             TreeView Tree = Harness.Get<TreeView>(form, "TextTree");
             Tree.SelectedNode = Tree.Nodes[0].Nodes[1];
             Harness.Get<TextBox>(form, "TextDisplay").Text = "";

@@ -35,9 +35,9 @@ namespace Kirigami_64
         }
 
         /// <summary>
-        /// Opens the main window and loads an image through Open ROM
+        /// Opens the main window, loads an image through Open ROM and opens a tab
         /// </summary>
-        public static Main Load(string Rom)
+        public static Main Load(string Rom, int Tab)
         {
             Main form = Start();
             List<string> Messages = Run(() => Get<Button>(form, "OpenROM").PerformClick(), Rom);
@@ -45,6 +45,7 @@ namespace Kirigami_64
             {
                 throw new InvalidOperationException(string.Join("; ", Messages));
             }
+            Get<TabControl>(form, "OrigamiTabs").SelectedIndex = Tab;
             return form;
         }
 

@@ -9,14 +9,9 @@ namespace Kirigami_64
         private readonly RomImage Image = new RomImage();
         private readonly int Area = RomImage.AreaStart(0);
 
-        /// <summary>
-        /// Loads the image and opens the Monster Data tab
-        /// </summary>
         private Main Open()
         {
-            Main form = Harness.Load(Image.Save());
-            Harness.Get<TabControl>(form, "OrigamiTabs").SelectedIndex = 2;
-            return form;
+            return Harness.Load(Image.Save(), 2);
         }
 
         private static TreeView Tree(Main form)

@@ -44,7 +44,7 @@ namespace Kirigami_64
             File.WriteAllText(Path.Combine(Settings, "romfile.txt"), Remembered + "\n");
             string Rom = new RomImage().Save();
 
-            using (Main form = Harness.Load(Rom))
+            using (Main form = Harness.Load(Rom, 0))
             {
                 Assert.Equal(Remembered, Harness.LastInitialDirectory);
                 Assert.Equal(Rom, Harness.Get<TextBox>(form, "RomFile").Text);

@@ -7,14 +7,9 @@ namespace Kirigami_64
     {
         private readonly RomImage Image = new RomImage();
 
-        /// <summary>
-        /// Loads the image and opens the Text Editor tab
-        /// </summary>
         private Main Open()
         {
-            Main form = Harness.Load(Image.Save());
-            Harness.Get<TabControl>(form, "OrigamiTabs").SelectedIndex = 1;
-            return form;
+            return Harness.Load(Image.Save(), 1);
         }
 
         private static TreeNode Node(Main form, int Category, int Index)
