@@ -107,15 +107,13 @@ namespace Kirigami_64
             {
                 return 0xF7;
             }
-            if (Characters.IndexOf(Character) >= 0)
+            int Index = Characters.IndexOf(Character);
+            if (Index >= 0)
             {
-                return (byte)Characters.IndexOf(Character);
+                return (byte)Index;
             }
-            if (Quotes.IndexOf(Character) >= 0)
-            {
-                return (byte)(0xA2 + Quotes.IndexOf(Character));
-            }
-            return 0xFF;
+            Index = Quotes.IndexOf(Character);
+            return Index >= 0 ? (byte)(0xA2 + Index) : (byte)0xFF;
         }
 
         /// <summary>
@@ -126,9 +124,10 @@ namespace Kirigami_64
         public static byte WriteSpecial(string Tag)
         {
             byte Value;
-            if (Array.IndexOf(Buttons, Tag) >= 0)
+            int Index = Array.IndexOf(Buttons, Tag);
+            if (Index >= 0)
             {
-                return (byte)(0x96 + Array.IndexOf(Buttons, Tag));
+                return (byte)(0x96 + Index);
             }
             if (Tag == "page_end")
             {
