@@ -164,7 +164,7 @@ namespace Kirigami_64
             int Count = ArgumentCount(Code, -1);
             for (int i = 0; i < Count; i++)
             {
-                int Value = (Code == 0x10 || Code == 0x17) ? Reader.ReadByte() << 8 | Reader.ReadByte() : Reader.ReadByte();
+                int Value = Wide(Code) ? Reader.ReadByte() << 8 | Reader.ReadByte() : Reader.ReadByte();
                 if (i == 0)
                 {
                     Count = ArgumentCount(Code, Value);
@@ -209,6 +209,15 @@ namespace Kirigami_64
         }
 
         /// <summary>
+        /// Whether the values of a sub-code are 16-bit, as those of padding_left and icon are
+        /// </summary>
+        /// <param name="Code">Function sub-code</param>
+        private static bool Wide(int Code)
+        {
+            return Code == 0x10 || Code == 0x17;
+        }
+
+        /// <summary>
         /// Encodes a tag: its first word names the function, and the numbers after it are its values
         /// </summary>
         /// <param name="Tag">Tag split on spaces</param>
@@ -248,7 +257,7 @@ namespace Kirigami_64
             for (int i = 0; i < Count; i++)
             {
                 Value = i < Values.Count ? Values[i] : 0;
-                if (Code == 0x10 || Code == 0x17)
+                if (Wide(Code))
                 {
                     Bytes.Add((byte)(Value >> 8));
                 }
