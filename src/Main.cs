@@ -1894,13 +1894,13 @@ namespace Kirigami_64
                 // that case falls through to the executable's folder.
                 string Directory = Settings.ReadLine();
 
-                /* If directory is invalid and last.txt exists, read the settings file again */
+                /* If directory is invalid and last.txt exists, read last.txt instead */
                 if (!System.IO.Directory.Exists(Directory))
                 {
                     if (File.Exists(DataLocation.DirectoryName + "\\Data\\Directory\\last.txt"))
                     {
                         Settings.Close();
-                        Settings = new StreamReader(DataLocation.DirectoryName + "\\Data\\Directory\\" + SettingsName);
+                        Settings = new StreamReader(DataLocation.DirectoryName + "\\Data\\Directory\\last.txt");
                         Directory = Settings.ReadLine();
                     }
                 }
@@ -1987,6 +1987,9 @@ namespace Kirigami_64
                 RomFile.Text = SelectROM.FileName;
 
                 RomFileCopy = RomFile.Text;
+
+                /* Clear the monster names that the previous ROM left in the list */
+                MonsterList.Items.Clear();
 
                 /* Load all of the ROM's data from selected ROM file */
                 try
@@ -2226,7 +2229,8 @@ namespace Kirigami_64
                 Writer.Write((byte)SpeechType.Value);
                 if (SpeechType.Value == 5 && Writer.BaseStream.Position + 4 < stringend)
                 {
-                    Writer.Write(SwapUInt32(Convert.ToUInt32(SpeechSpecial.Text, 16)));
+                    // An empty box is written as 0, so the reader still finds its 4 bytes.
+                    Writer.Write(SwapUInt32(SpeechSpecial.Text == "" ? 0 : Convert.ToUInt32(SpeechSpecial.Text, 16)));
                 }
             }
 
@@ -2972,7 +2976,7 @@ namespace Kirigami_64
             uint offset = MonsterData.PointerOffset[ParentIndex, ChildIndex] + FormationData.Difference[FormationArea.SelectedIndex];
             
             /* Open filestream and binarywriter to start writing monster data */
-            FileStream romfile = new FileStream(RomFileCopy, FileMode.Open, FileAccess.Write);
+            FileStream romfile = new FileStream(RomFileCopy, FileMode.Open, FileAccess.ReadWrite);
             BinaryWriter Writer = new BinaryWriter(romfile);
             
             /* Write data required for monster */
@@ -2982,10 +2986,11 @@ namespace Kirigami_64
                 Writer.BaseStream.Position = offset + 0x2;
 
                 /* Write monster properties */
-                byte Bitstorage = new byte();
+                byte Bitstorage = (byte)(romfile.ReadByte() & ~0xCA);
+                Writer.BaseStream.Position = offset + 0x2;
 
-                // Only these four bits are set, so every other bit of the stored flag byte is
-                // written back as zero. The bits are distinct, so adding them equals OR-ing them.
+                // The stored flag byte keeps its other bits, and only these four are set from the
+                // boxes. They start cleared, so adding them equals OR-ing them.
                 if (MonsterFlying.Checked)
                 Bitstorage += 0x2;
 

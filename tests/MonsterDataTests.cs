@@ -110,7 +110,7 @@ namespace Kirigami_64
                 Harness.Get<TextBox>(form, "MonsterAway").Text = "1234";
                 Click(form, "SaveMonster");
                 byte[] Monster = Image.Read(Area, 0x28);
-                Assert.Equal(new byte[] { 0x88, 0, 0, 0, 9, 0xFF }, Monster.Skip(2).Take(6));
+                Assert.Equal(new byte[] { 0x89, 0, 0, 0, 9, 0xFF }, Monster.Skip(2).Take(6));
                 Assert.Equal(new byte[] { 0, 0, 0x12, 0x34 }, Monster.Skip(0x1C).Take(4));
                 Assert.True(Harness.Get<CheckBox>(form, "MonsterHuff").Checked);
                 Assert.Equal(-1, Harness.Get<NumericUpDown>(form, "MonsterHP").Value);

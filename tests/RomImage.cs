@@ -105,11 +105,11 @@ namespace Kirigami_64
                 Put32(Rom, AreaTable + Area * 0x20 + 0x10, RamBase + 0x300);
                 Put32(Rom, AreaTable + Area * 0x20 + 0x14, RamBase + 0x300 + 3 * 0x14);
 
-                /* Two monsters at +0x00 and +0x40, named Area and Area + 1 */
+                /* Two monsters at +0x00 and +0x40, named Area and Area + 1; flag 0x01 has no box */
                 for (int k = 0; k < 2; k++)
                 {
                     int Monster = Start + k * 0x40;
-                    Rom[Monster + 2] = 0x0A;
+                    Rom[Monster + 2] = 0x0B;
                     Rom[Monster + 5] = (byte)(Area + k);
                     Rom[Monster + 6] = 5;
                     Rom[Monster + 7] = 0xC8;

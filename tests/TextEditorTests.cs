@@ -86,6 +86,10 @@ namespace Kirigami_64
                 Assert.Equal("Hi\r\nyo[A]", Node(form, 0, 0).Text);
                 Assert.Equal("Hi\r\nyo[A][color 2]", Harness.Get<TextBox>(form, "TextDisplay").Text);
                 Assert.Equal(RomImage.Text("Middle string"), Image.ReadString(0, 1));
+
+                Harness.Get<NumericUpDown>(form, "SpeechType").Value = 5;
+                Save(form, "Hi");
+                Assert.Equal(RomImage.Text(new byte[] { 0xFC, 0x05, 0, 0, 0, 0 }, "Hi"), Image.ReadString(0, 0));
             }
         }
 
