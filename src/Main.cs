@@ -427,7 +427,7 @@ namespace Kirigami_64
             this.TextTree.Name = "TextTree";
             this.TextTree.Size = new System.Drawing.Size(434, 472);
             this.TextTree.TabIndex = 2;
-            this.TextTree.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.TextCategory_AfterSelect);
+            this.TextTree.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.TextTree_AfterSelect);
             // 
             // OrigamiTabs
             // 
@@ -619,7 +619,7 @@ namespace Kirigami_64
             this.SpecialCharacter11.TabIndex = 47;
             this.SpecialCharacter11.Text = "C-RT";
             this.SpecialCharacter11.UseVisualStyleBackColor = true;
-            this.SpecialCharacter11.Click += new System.EventHandler(this.SpecialCharacter11_Click_1);
+            this.SpecialCharacter11.Click += new System.EventHandler(this.SpecialCharacter11_Click);
             // 
             // SpeechType
             // 
@@ -644,7 +644,7 @@ namespace Kirigami_64
             this.SpecialCharacter10.TabIndex = 46;
             this.SpecialCharacter10.Text = "C-LT";
             this.SpecialCharacter10.UseVisualStyleBackColor = true;
-            this.SpecialCharacter10.Click += new System.EventHandler(this.SpecialCharacter10_Click_1);
+            this.SpecialCharacter10.Click += new System.EventHandler(this.SpecialCharacter10_Click);
             // 
             // TextROMOffset
             // 
@@ -665,7 +665,7 @@ namespace Kirigami_64
             this.SpecialCharacter3.TabIndex = 48;
             this.SpecialCharacter3.Text = "A";
             this.SpecialCharacter3.UseVisualStyleBackColor = true;
-            this.SpecialCharacter3.Click += new System.EventHandler(this.SpecialCharacter3_Click_1);
+            this.SpecialCharacter3.Click += new System.EventHandler(this.SpecialCharacter3_Click);
             // 
             // label13
             // 
@@ -686,7 +686,7 @@ namespace Kirigami_64
             this.SpecialCharacter12.TabIndex = 45;
             this.SpecialCharacter12.Text = "START";
             this.SpecialCharacter12.UseVisualStyleBackColor = true;
-            this.SpecialCharacter12.Click += new System.EventHandler(this.SpecialCharacter12_Click_1);
+            this.SpecialCharacter12.Click += new System.EventHandler(this.SpecialCharacter12_Click);
             // 
             // TextDisplay
             // 
@@ -712,7 +712,7 @@ namespace Kirigami_64
             this.SpecialCharacter1.TabIndex = 49;
             this.SpecialCharacter1.Text = "Nought";
             this.SpecialCharacter1.UseVisualStyleBackColor = true;
-            this.SpecialCharacter1.Click += new System.EventHandler(this.SpecialCharacter1_Click_1);
+            this.SpecialCharacter1.Click += new System.EventHandler(this.SpecialCharacter1_Click);
             // 
             // SpecialCharacter5
             // 
@@ -724,7 +724,7 @@ namespace Kirigami_64
             this.SpecialCharacter5.TabIndex = 53;
             this.SpecialCharacter5.Text = "L";
             this.SpecialCharacter5.UseVisualStyleBackColor = true;
-            this.SpecialCharacter5.Click += new System.EventHandler(this.SpecialCharacter5_Click_1);
+            this.SpecialCharacter5.Click += new System.EventHandler(this.SpecialCharacter5_Click);
             // 
             // SpecialCharacter8
             // 
@@ -736,7 +736,7 @@ namespace Kirigami_64
             this.SpecialCharacter8.TabIndex = 44;
             this.SpecialCharacter8.Text = "C-UP";
             this.SpecialCharacter8.UseVisualStyleBackColor = true;
-            this.SpecialCharacter8.Click += new System.EventHandler(this.SpecialCharacter8_Click_1);
+            this.SpecialCharacter8.Click += new System.EventHandler(this.SpecialCharacter8_Click);
             // 
             // SpecialCharacter2
             // 
@@ -760,7 +760,7 @@ namespace Kirigami_64
             this.SpecialCharacter4.TabIndex = 52;
             this.SpecialCharacter4.Text = "B";
             this.SpecialCharacter4.UseVisualStyleBackColor = true;
-            this.SpecialCharacter4.Click += new System.EventHandler(this.SpecialCharacter4_Click_1);
+            this.SpecialCharacter4.Click += new System.EventHandler(this.SpecialCharacter4_Click);
             // 
             // SpecialCharacter7
             // 
@@ -772,7 +772,7 @@ namespace Kirigami_64
             this.SpecialCharacter7.TabIndex = 43;
             this.SpecialCharacter7.Text = "Z";
             this.SpecialCharacter7.UseVisualStyleBackColor = true;
-            this.SpecialCharacter7.Click += new System.EventHandler(this.SpecialCharacter7_Click_1);
+            this.SpecialCharacter7.Click += new System.EventHandler(this.SpecialCharacter7_Click);
             // 
             // SpecialCharacter9
             // 
@@ -784,7 +784,7 @@ namespace Kirigami_64
             this.SpecialCharacter9.TabIndex = 42;
             this.SpecialCharacter9.Text = "C-DN";
             this.SpecialCharacter9.UseVisualStyleBackColor = true;
-            this.SpecialCharacter9.Click += new System.EventHandler(this.SpecialCharacter9_Click_1);
+            this.SpecialCharacter9.Click += new System.EventHandler(this.SpecialCharacter9_Click);
             // 
             // SpecialCharacter6
             // 
@@ -796,7 +796,7 @@ namespace Kirigami_64
             this.SpecialCharacter6.TabIndex = 51;
             this.SpecialCharacter6.Text = "R";
             this.SpecialCharacter6.UseVisualStyleBackColor = true;
-            this.SpecialCharacter6.Click += new System.EventHandler(this.SpecialCharacter6_Click_1);
+            this.SpecialCharacter6.Click += new System.EventHandler(this.SpecialCharacter6_Click);
             // 
             // panel4
             // 
@@ -1346,7 +1346,7 @@ namespace Kirigami_64
             this.MonsterStatusPosition.Name = "MonsterStatusPosition";
             this.MonsterStatusPosition.Size = new System.Drawing.Size(72, 20);
             this.MonsterStatusPosition.TabIndex = 52;
-            this.MonsterStatusPosition.TextChanged += new System.EventHandler(this.MonsterUnknown3_TextChanged);
+            this.MonsterStatusPosition.TextChanged += new System.EventHandler(this.MonsterStatusPosition_TextChanged);
             // 
             // label20
             // 
@@ -1366,7 +1366,7 @@ namespace Kirigami_64
             this.MonsterAway.Name = "MonsterAway";
             this.MonsterAway.Size = new System.Drawing.Size(72, 20);
             this.MonsterAway.TabIndex = 48;
-            this.MonsterAway.TextChanged += new System.EventHandler(this.MonsterUnknown2_TextChanged);
+            this.MonsterAway.TextChanged += new System.EventHandler(this.MonsterAway_TextChanged);
             // 
             // label18
             // 
@@ -1397,7 +1397,7 @@ namespace Kirigami_64
             this.MonsterRun.Name = "MonsterRun";
             this.MonsterRun.Size = new System.Drawing.Size(72, 20);
             this.MonsterRun.TabIndex = 42;
-            this.MonsterRun.TextChanged += new System.EventHandler(this.MonsterUnknown1_TextChanged);
+            this.MonsterRun.TextChanged += new System.EventHandler(this.MonsterRun_TextChanged);
             // 
             // label15
             // 
@@ -1417,7 +1417,7 @@ namespace Kirigami_64
             this.MonsterStatusEffect.Name = "MonsterStatusEffect";
             this.MonsterStatusEffect.Size = new System.Drawing.Size(72, 20);
             this.MonsterStatusEffect.TabIndex = 40;
-            this.MonsterStatusEffect.TextChanged += new System.EventHandler(this.MonsterStatus_TextChanged);
+            this.MonsterStatusEffect.TextChanged += new System.EventHandler(this.MonsterStatusEffect_TextChanged);
             // 
             // label14
             // 
@@ -1583,7 +1583,7 @@ namespace Kirigami_64
             this.FormationTree.ShowNodeToolTips = true;
             this.FormationTree.Size = new System.Drawing.Size(284, 486);
             this.FormationTree.TabIndex = 3;
-            this.FormationTree.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.MonsterFormations_AfterSelect);
+            this.FormationTree.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.FormationTree_AfterSelect);
             // 
             // FormationArea
             // 
@@ -1638,7 +1638,7 @@ namespace Kirigami_64
             this.FormationArea.Name = "FormationArea";
             this.FormationArea.Size = new System.Drawing.Size(284, 21);
             this.FormationArea.TabIndex = 1;
-            this.FormationArea.SelectedIndexChanged += new System.EventHandler(this.MonsterAreaName_SelectedIndexChanged);
+            this.FormationArea.SelectedIndexChanged += new System.EventHandler(this.FormationArea_SelectedIndexChanged);
             // 
             // tabSpawn
             // 
@@ -1968,7 +1968,7 @@ namespace Kirigami_64
 
                 RememberDirectory("romfile.txt", Path.GetDirectoryName(SelectROM.FileName));
 
-                // Setting the index fires MonsterAreaName_SelectedIndexChanged before RomFileCopy
+                // Setting the index fires FormationArea_SelectedIndexChanged before RomFileCopy
                 // is updated below. That handler therefore sees the previous path, or on a first
                 // load an empty one, in which case it skips populating. No event fires if the
                 // index is already 0.
@@ -2046,7 +2046,7 @@ namespace Kirigami_64
             }
 
             // Categories are named by position after loading, so the fixed count of 47 above must
-            // match this list. Selecting a category node fires TextCategory_AfterSelect, which
+            // match this list. Selecting a category node fires TextTree_AfterSelect, which
             // hides TextPanel.
             TextTree.SelectedNode = TextTree.Nodes[0]; //Set selected node
             TextTree.Nodes[0].Text = "Intro Dialogue";
@@ -2330,7 +2330,7 @@ namespace Kirigami_64
         /// <summary>
         /// Event handler for text string tree when a string has been selected
         /// </summary>
-        private void TextCategory_AfterSelect(object sender, TreeViewEventArgs e)
+        private void TextTree_AfterSelect(object sender, TreeViewEventArgs e)
         {
             /* Display selected string, or category name if not a string */
             TextDisplay.Text = TextTree.SelectedNode.Text.ToString();
@@ -2807,7 +2807,7 @@ namespace Kirigami_64
         /// <summary>
         /// Event handler for formation tree when a monster has been selected
         /// </summary>
-        private void MonsterFormations_AfterSelect(object sender, TreeViewEventArgs e)
+        private void FormationTree_AfterSelect(object sender, TreeViewEventArgs e)
         {
             /* Read specified values depending on what node has been selected */
             if (FormationTree.SelectedNode.Parent != null)
@@ -3235,7 +3235,7 @@ namespace Kirigami_64
         /// <summary>
         /// Event handler
         /// </summary>
-        private void SpecialCharacter1_Click_1(object sender, EventArgs e) //[O]
+        private void SpecialCharacter1_Click(object sender, EventArgs e) //[O]
         {
             // These buttons append single-byte tags that WriteString passes to
             // Translator.WriteSpecial.
@@ -3253,7 +3253,7 @@ namespace Kirigami_64
         /// <summary>
         /// Event handler
         /// </summary>
-        private void SpecialCharacter3_Click_1(object sender, EventArgs e) //[A]
+        private void SpecialCharacter3_Click(object sender, EventArgs e) //[A]
         {
             TextDisplay.Text += "[A]";
         }
@@ -3261,7 +3261,7 @@ namespace Kirigami_64
         /// <summary>
         /// Event handler
         /// </summary>
-        private void SpecialCharacter4_Click_1(object sender, EventArgs e) //[B]
+        private void SpecialCharacter4_Click(object sender, EventArgs e) //[B]
         {
             TextDisplay.Text += "[B]";
         }
@@ -3269,7 +3269,7 @@ namespace Kirigami_64
         /// <summary>
         /// Event handler
         /// </summary>
-        private void SpecialCharacter5_Click_1(object sender, EventArgs e) //[L]
+        private void SpecialCharacter5_Click(object sender, EventArgs e) //[L]
         {
             TextDisplay.Text += "[L]";
         }
@@ -3277,7 +3277,7 @@ namespace Kirigami_64
         /// <summary>
         /// Event handler
         /// </summary>
-        private void SpecialCharacter6_Click_1(object sender, EventArgs e) //[R]
+        private void SpecialCharacter6_Click(object sender, EventArgs e) //[R]
         {
             TextDisplay.Text += "[R]";
         }
@@ -3285,7 +3285,7 @@ namespace Kirigami_64
         /// <summary>
         /// Event handler
         /// </summary>
-        private void SpecialCharacter7_Click_1(object sender, EventArgs e) //[Z]
+        private void SpecialCharacter7_Click(object sender, EventArgs e) //[Z]
         {
             TextDisplay.Text += "[Z]";
         }
@@ -3293,7 +3293,7 @@ namespace Kirigami_64
         /// <summary>
         /// Event handler
         /// </summary>
-        private void SpecialCharacter8_Click_1(object sender, EventArgs e) //[C-UP]
+        private void SpecialCharacter8_Click(object sender, EventArgs e) //[C-UP]
         {
             TextDisplay.Text += "[C-UP]";
         }
@@ -3301,7 +3301,7 @@ namespace Kirigami_64
         /// <summary>
         /// Event handler
         /// </summary>
-        private void SpecialCharacter9_Click_1(object sender, EventArgs e) //[C-DN]
+        private void SpecialCharacter9_Click(object sender, EventArgs e) //[C-DN]
         {
             TextDisplay.Text += "[C-DN]";
         }
@@ -3309,7 +3309,7 @@ namespace Kirigami_64
         /// <summary>
         /// Event handler
         /// </summary>
-        private void SpecialCharacter10_Click_1(object sender, EventArgs e) //[C-LT]
+        private void SpecialCharacter10_Click(object sender, EventArgs e) //[C-LT]
         {
             TextDisplay.Text += "[C-LT]";
         }
@@ -3317,7 +3317,7 @@ namespace Kirigami_64
         /// <summary>
         /// Event handler
         /// </summary>
-        private void SpecialCharacter11_Click_1(object sender, EventArgs e) //[C-RT]
+        private void SpecialCharacter11_Click(object sender, EventArgs e) //[C-RT]
         {
             TextDisplay.Text += "[C-RT]";
         }
@@ -3325,7 +3325,7 @@ namespace Kirigami_64
         /// <summary>
         /// Event handler
         /// </summary>
-        private void SpecialCharacter12_Click_1(object sender, EventArgs e) //[START]
+        private void SpecialCharacter12_Click(object sender, EventArgs e) //[START]
         {
             TextDisplay.Text += "[START]";
         }
@@ -3336,7 +3336,7 @@ namespace Kirigami_64
         /// <summary>
         /// Event handler for area dropdownbox
         /// </summary>
-        private void MonsterAreaName_SelectedIndexChanged(object sender, EventArgs e)
+        private void FormationArea_SelectedIndexChanged(object sender, EventArgs e)
         {
             /* Clear monster name list */
             MonsterList.Items.Clear();
@@ -3673,7 +3673,7 @@ namespace Kirigami_64
         /// <summary>
         /// Restricts user input to hexadecimal input
         /// </summary>
-        private void MonsterStatus_TextChanged(object sender, EventArgs e)
+        private void MonsterStatusEffect_TextChanged(object sender, EventArgs e)
         {
             if (!CheckHexInput(MonsterStatusEffect.Text))
             {
@@ -3697,7 +3697,7 @@ namespace Kirigami_64
         /// <summary>
         /// Restricts user input to hexadecimal input
         /// </summary>
-        private void MonsterUnknown1_TextChanged(object sender, EventArgs e)
+        private void MonsterRun_TextChanged(object sender, EventArgs e)
         {
             if (!CheckHexInput(MonsterRun.Text))
             {
@@ -3709,7 +3709,7 @@ namespace Kirigami_64
         /// <summary>
         /// Restricts user input to hexadecimal input
         /// </summary>
-        private void MonsterUnknown2_TextChanged(object sender, EventArgs e)
+        private void MonsterAway_TextChanged(object sender, EventArgs e)
         {
             if (!CheckHexInput(MonsterAway.Text))
             {
@@ -3721,7 +3721,7 @@ namespace Kirigami_64
         /// <summary>
         /// Restricts user input to hexadecimal input
         /// </summary>
-        private void MonsterUnknown3_TextChanged(object sender, EventArgs e)
+        private void MonsterStatusPosition_TextChanged(object sender, EventArgs e)
         {
             if (!CheckHexInput(MonsterStatusPosition.Text))
             {
