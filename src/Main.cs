@@ -2270,15 +2270,15 @@ namespace Kirigami_64
                     // gives "", "timer 5" and " hi". Adding the content length plus one leaves i
                     // on ']', and the loop's increment steps past it: "[timer 5]" at i=0 moves i
                     // to 8.
-                    string[] tStringCharArray;
+                    string[] TagParts;
                     //Split the array where the bracket was found
                     string LeftString = TextDisplay.Text.Substring(i, TextDisplay.Text.Length-i);
 
                     //Split the string to detect if it is a special character
-                    tStringCharArray = LeftString.Split(new char[] { '[', ']' });
+                    TagParts = LeftString.Split(new char[] { '[', ']' });
 
                     //Detect what special text it is from the function
-                    TextValue = Translator.WriteSpecial(tStringCharArray[1]);
+                    TextValue = Translator.WriteSpecial(TagParts[1]);
 
                     //If it's not a function with arguments
                     if (TextValue != 0xFF)
@@ -2294,13 +2294,13 @@ namespace Kirigami_64
                         Writer.Write((byte)TextValue);
 
                         //Add the entire bracket to the counter integer so that writing doesn't continue until the end of the bracket
-                        i = i + tStringCharArray[1].Length + 1;
+                        i = i + TagParts[1].Length + 1;
                     }
                     //If it's a function with arguments
                     else
                     {
                         //Split the argument from the base function
-                        string[] ArgumentArray = tStringCharArray[1].Split(new char[] { ' ' });
+                        string[] ArgumentArray = TagParts[1].Split(new char[] { ' ' });
 
                         //Break if text limit is reached
                         if (Writer.BaseStream.Position + Translator.FunctionLength(ArgumentArray) >= stringend)
@@ -2314,7 +2314,7 @@ namespace Kirigami_64
                         Translator.WriteFunction(Writer, ArgumentArray);
 
                         //Add the entire bracket to the counter integer so that writing doesn't continue until the end of the bracket
-                        i = i + tStringCharArray[1].Length + 1;
+                        i = i + TagParts[1].Length + 1;
                     }
                 }
             }
@@ -2711,8 +2711,8 @@ namespace Kirigami_64
         /// </summary>
         /// <param name="MonsterTableOffset">Start offset of monster tables</param>
         /// <param name="MonstersCount">Total amount of monsters in current formation</param>
-        /// <param name="nid">Node ID</param>
-        private void ReadMonsterTable(uint MonsterTableOffset, uint MonstersCount, int nid)
+        /// <param name="FormationNode">Index of the formation's node</param>
+        private void ReadMonsterTable(uint MonsterTableOffset, uint MonstersCount, int FormationNode)
         {
             FileStream romfile = new FileStream(RomFileCopy, FileMode.Open, FileAccess.Read);
             BinaryReader Reader = new BinaryReader(romfile);
@@ -2726,16 +2726,16 @@ namespace Kirigami_64
                     Reader.BaseStream.Position = MonsterTableOffset + (k * 28);
 
                     /* Read RAM offset of monster, which points to data */
-                    MonsterData.PointerOffset[nid,k] = SwapUInt32(Reader.ReadUInt32());
+                    MonsterData.PointerOffset[FormationNode,k] = SwapUInt32(Reader.ReadUInt32());
 
                     /* Add node for monster and see if it's listed */
-                    FormationTree.Nodes[nid].Nodes.Add(new TreeNode());
+                    FormationTree.Nodes[FormationNode].Nodes.Add(new TreeNode());
                     // UpdateMonsterList skips pairs it already holds, so rebuilding the same area
                     // does not grow MonsterList or shift MonsterData.MonsterOffset.
-                    UpdateMonsterList(ReadMonsterName(MonsterData.PointerOffset[nid, k]), MonsterData.PointerOffset[nid, k]);
+                    UpdateMonsterList(ReadMonsterName(MonsterData.PointerOffset[FormationNode, k]), MonsterData.PointerOffset[FormationNode, k]);
 
                     /* Read monster name and display it */
-                    FormationTree.Nodes[nid].Nodes[k].Text = ReadMonsterName(MonsterData.PointerOffset[nid, k]);
+                    FormationTree.Nodes[FormationNode].Nodes[k].Text = ReadMonsterName(MonsterData.PointerOffset[FormationNode, k]);
                 }
             }
             catch
@@ -3611,11 +3611,10 @@ namespace Kirigami_64
         /// <returns>Boolean value for result</returns>
         private bool CheckHexInput(string text)
         {
-            int iVal = 0;
             // HexNumber parsing into Int32 accepts eight digits even with the top bit set
             // (FFFFFFFF gives -1), so any value within the boxes' MaxLength of 8 passes. An empty
             // box is accepted so it can be cleared.
-            if (!Int32.TryParse(text, NumberStyles.HexNumber, NumberFormatInfo.CurrentInfo, out iVal) && text != string.Empty)
+            if (!Int32.TryParse(text, NumberStyles.HexNumber, NumberFormatInfo.CurrentInfo, out _) && text != string.Empty)
             {
                 return false;
             }
@@ -3743,29 +3742,29 @@ namespace Kirigami_64
             int ChildIndex = 0;
 
             /* Setup original parent and child indexes */
-            int origparind = 0;
-            int origchind = 0;
+            int OriginalParentIndex = 0;
+            int OriginalChildIndex = 0;
 
             /* Set parent and child indexes to selected string */
             if (TextTree.SelectedNode.Parent != null)
             {
-                origparind = TextTree.SelectedNode.Parent.Index;
-                origchind = TextTree.SelectedNode.Index;
+                OriginalParentIndex = TextTree.SelectedNode.Parent.Index;
+                OriginalChildIndex = TextTree.SelectedNode.Index;
 
-                ParentIndex = origparind;
-                ChildIndex = origchind;
+                ParentIndex = OriginalParentIndex;
+                ChildIndex = OriginalChildIndex;
             }
             else if (TextTree.SelectedNode != null)
             {
-                origparind = TextTree.SelectedNode.Index;
+                OriginalParentIndex = TextTree.SelectedNode.Index;
                 
-                ParentIndex = origparind;
+                ParentIndex = OriginalParentIndex;
             }
 
             ChildIndex++;
 
             /* Loop from selected string to the end of the range, with range control */
-            while (ParentIndex != origparind || ChildIndex != origchind)
+            while (ParentIndex != OriginalParentIndex || ChildIndex != OriginalChildIndex)
             {
                 // The search starts after the selection, wraps past the last category back to the
                 // first, and stops on returning to the starting string. Matching is
