@@ -2259,7 +2259,7 @@ namespace Kirigami_64
                     else if (TextValue != 0xFF)
                     {
                         // Characters the Translator cannot map come back as 0xFF and are dropped.
-                        Writer.Write((byte)TextValue);
+                        Writer.Write(TextValue);
                     }
                 }
                 //If it's a special string
@@ -2291,7 +2291,7 @@ namespace Kirigami_64
                             break;
                         }
                         //Write text special if the conversion was successful
-                        Writer.Write((byte)TextValue);
+                        Writer.Write(TextValue);
 
                         //Add the entire bracket to the counter integer so that writing doesn't continue until the end of the bracket
                         i = i + TagParts[1].Length + 1;
@@ -2319,8 +2319,8 @@ namespace Kirigami_64
                 }
             }
 
-                //Write terminating character
-                Writer.Write((byte)0xFD);
+            //Write terminating character
+            Writer.Write((byte)0xFD);
 
             //Close all streams
             Writer.Close();
@@ -2333,7 +2333,7 @@ namespace Kirigami_64
         private void TextTree_AfterSelect(object sender, TreeViewEventArgs e)
         {
             /* Display selected string, or category name if not a string */
-            TextDisplay.Text = TextTree.SelectedNode.Text.ToString();
+            TextDisplay.Text = TextTree.SelectedNode.Text;
 
             if (TextTree.SelectedNode.Parent != null)
             {
@@ -2388,13 +2388,13 @@ namespace Kirigami_64
                     form.ShowDialog();
                     // Two prompts build one tag with two name-value pairs, for example
                     // "[print_speed 2 print_characters 1]".
-                    Build += ("[print_speed " + form.ReturnInput8 + " ");
+                    Build += "[print_speed " + form.ReturnInput8 + " ";
                 }
 
                 using (InputForm form = new InputForm("8", "print_characters", null, null))
                 {
                     form.ShowDialog();
-                    Build += ("print_characters " + form.ReturnInput8 + "]");
+                    Build += "print_characters " + form.ReturnInput8 + "]";
                 }
                 TextDisplay.Text += Build;
             }
@@ -2795,10 +2795,10 @@ namespace Kirigami_64
                 /* If monster sharing the same name and offset has been found, select it */
                 if (item == MonsterName && MonsterData.MonsterOffset[id] == MonsterOffset)
                 {
-                        // There is no break, so the last match wins. Duplicate pairs are never
-                        // stored, however, so at most one item matches. With no match, the
-                        // previous selection stays.
-                        MonsterList.SelectedIndex = id;
+                    // There is no break, so the last match wins. Duplicate pairs are never
+                    // stored, however, so at most one item matches. With no match, the
+                    // previous selection stays.
+                    MonsterList.SelectedIndex = id;
                 }
                 id++;
             }
@@ -3011,7 +3011,7 @@ namespace Kirigami_64
                 Writer.Write((byte)MonsterEXP.Value);
                 // Convert.ToSByte accepts the control's -128 to 127 range, and the sbyte overload
                 // of Write emits one byte: -56 becomes 0xC8.
-                Writer.Write(Convert.ToSByte( MonsterHP.Value));
+                Writer.Write(Convert.ToSByte(MonsterHP.Value));
                 Writer.BaseStream.Position += 0x1;
                 Writer.Write(Convert.ToSByte(MonsterSpriteMode.Value));
                 Writer.BaseStream.Position += 0x2;
@@ -3057,8 +3057,8 @@ namespace Kirigami_64
             uint offset = UnitData.Offset[ParentIndex] + ((uint)ChildIndex * 28);
 
             /* Display unit data ROM and RAM offset */
-            UnitROMOffset.Text = "0x" + (offset).ToString("X");
-            UnitRAMOffset.Text = "0x" + ((uint)((uint)UnitData.Offset[ParentIndex] + ((uint)ChildIndex * 28)) - FormationData.Difference[FormationArea.SelectedIndex]).ToString("X");
+            UnitROMOffset.Text = "0x" + offset.ToString("X");
+            UnitRAMOffset.Text = "0x" + (offset - FormationData.Difference[FormationArea.SelectedIndex]).ToString("X");
 
             /* Open filestream and binaryreader to start reading monster data */
             FileStream romfile = new FileStream(RomFileCopy, FileMode.Open, FileAccess.Read);
@@ -3104,7 +3104,7 @@ namespace Kirigami_64
             try
             {
                 /* Seek unit data offset */
-                Writer.BaseStream.Position = (uint)UnitData.Offset[ParentIndex] + ((uint)ChildIndex * 28);
+                Writer.BaseStream.Position = UnitData.Offset[ParentIndex] + ((uint)ChildIndex * 28);
 
                 /* Write monster position */
                 MonsterData.Position[ParentIndex, ChildIndex] = Convert.ToUInt32(UnitPosition.Text, 16);
@@ -3154,7 +3154,7 @@ namespace Kirigami_64
 
                 /* Display formation ROM and RAM offset */
                 FormationROMOffset.Text = "0x" + (FormationData.Offset[FormationArea.SelectedIndex] + (ChildIndex * 20)).ToString("X");
-                FormationRAMOffset.Text = "0x" + ((uint)((uint)SwapUInt32(Reader.ReadUInt32()) + (ChildIndex * 20))).ToString("X");
+                FormationRAMOffset.Text = "0x" + ((uint)(SwapUInt32(Reader.ReadUInt32()) + (ChildIndex * 20))).ToString("X");
 
                 /* Seek formation start offset */
                 Reader.BaseStream.Position = FormationData.Offset[FormationArea.SelectedIndex] + (ChildIndex * 0x14) + 8;
@@ -3479,7 +3479,7 @@ namespace Kirigami_64
             BinaryWriter Writer = new BinaryWriter(romfile);
 
             Writer.BaseStream.Position = FormationData.Offset[FormationArea.SelectedIndex] + (ParentIndex * 20) + 4;
-            Writer.Write(SwapUInt32((uint)UnitData.Count[ParentIndex] - 1));
+            Writer.Write(SwapUInt32(UnitData.Count[ParentIndex] - 1));
 
             /* Close filestreams */
             Writer.Close();
@@ -3516,7 +3516,7 @@ namespace Kirigami_64
             // Adding extends the count over the next 28 bytes, and it is refused once that entry
             // would reach the formation records. For example, a table at 0x1000 holding 3 units
             // puts its next entry at 0x1054, which must lie below FormationData.Offset.
-            if (UnitData.Offset[ParentIndex] + ((uint)UnitData.Count[ParentIndex] * 28) >= FormationData.Offset[FormationArea.SelectedIndex])
+            if (UnitData.Offset[ParentIndex] + (UnitData.Count[ParentIndex] * 28) >= FormationData.Offset[FormationArea.SelectedIndex])
             {
                 return;
             }
@@ -3528,7 +3528,7 @@ namespace Kirigami_64
             Writer.BaseStream.Position = FormationData.Offset[FormationArea.SelectedIndex] + (ParentIndex * 20) + 4;
             // Only the count changes, so the new unit is whatever 28 bytes already follow the
             // table.
-            Writer.Write(SwapUInt32((uint)UnitData.Count[ParentIndex] + 1));
+            Writer.Write(SwapUInt32(UnitData.Count[ParentIndex] + 1));
 
             /* Close filestreams */
             Writer.Close();
