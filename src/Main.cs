@@ -2,14 +2,8 @@
 
 using System;
 using System.IO;
-using System.Diagnostics;
-using System.Drawing;
-using System.ComponentModel;
 using System.Windows.Forms;
-using System.Drawing.Imaging;
-using System.IO.Compression;
 using System.Globalization;
-using Microsoft.Win32;
 
 #endregion
 
